@@ -70,10 +70,7 @@ namespace NSEUtilitaire
 					{
 						// The whole line is upper-cased before splitting, so every text field,
 						// including names and codes compared below, is upper case.
-						string[] fields = line.ToUpper().Split(new char[]
-						{
-							'|'
-						});
+						string[] fields = line.ToUpper().Split('|');
 						Exchange.Contract contract = new Exchange.Contract();
 						contract.Token = Convert.ToInt32(fields[0]);
 						string instrumentName = fields[2].Trim();
@@ -161,10 +158,7 @@ namespace NSEUtilitaire
 					string line = lines[i];
 					try
 					{
-						string[] fields = line.ToUpper().Split(new char[]
-						{
-							'|'
-						});
+						string[] fields = line.ToUpper().Split('|');
 						Exchange.Security security = new Exchange.Security();
 						security.Token = Convert.ToInt32(fields[0]);
 						security.Symbol = fields[1];
@@ -174,14 +168,8 @@ namespace NSEUtilitaire
 						security.LotSize = 1;
 						// The price band field holds both limits joined by a hyphen, lower first;
 						// a band with no hyphen fails at index 1 and the row is dropped.
-						security.LowerLimit = Convert.ToDouble(fields[6].Split(new char[]
-						{
-							'-'
-						})[0]);
-						security.UpperLimit = Convert.ToDouble(fields[6].Split(new char[]
-						{
-							'-'
-						})[1]);
+						security.LowerLimit = Convert.ToDouble(fields[6].Split('-')[0]);
+						security.UpperLimit = Convert.ToDouble(fields[6].Split('-')[1]);
 						security.ISIN = fields[53];
 						// Expiry on a Security is always the constructor default, so every display
 						// name carries the same fixed 1980 date and a strike of 0.
@@ -217,10 +205,7 @@ namespace NSEUtilitaire
 					string line = lines[i];
 					try
 					{
-						string[] fields = line.ToUpper().Split(new char[]
-						{
-							','
-						});
+						string[] fields = line.ToUpper().Split(',');
 						Exchange.FOBhavcopy bhavcopy = new Exchange.FOBhavcopy();
 						bhavcopy.Symbol = fields[1];
 						string instrumentName = fields[0].Trim();
@@ -294,10 +279,7 @@ namespace NSEUtilitaire
 					string line = lines[i];
 					try
 					{
-						string[] fields = line.ToUpper().Split(new char[]
-						{
-							','
-						});
+						string[] fields = line.ToUpper().Split(',');
 						Exchange.CMBhavcopy bhavcopy = new Exchange.CMBhavcopy();
 						bhavcopy.Symbol = fields[0];
 						bhavcopy.Series = fields[1];
@@ -349,10 +331,7 @@ namespace NSEUtilitaire
 					string line = lines[i];
 					try
 					{
-						string[] fields = line.ToUpper().Split(new char[]
-						{
-							','
-						});
+						string[] fields = line.ToUpper().Split(',');
 						Exchange.MCXContract contract = new Exchange.MCXContract();
 						contract.Token = Convert.ToInt32(fields[5]);
 						contract.Instrument = fields[53].Trim();
@@ -440,10 +419,7 @@ namespace NSEUtilitaire
 					string line = lines[i];
 					try
 					{
-						string[] fields = line.ToUpper().Split(new char[]
-						{
-							'|'
-						});
+						string[] fields = line.ToUpper().Split('|');
 						Exchange.CDContract contract = new Exchange.CDContract();
 						contract.Token = Convert.ToInt32(fields[0]);
 						string instrumentName = fields[2].Trim();
@@ -516,10 +492,7 @@ namespace NSEUtilitaire
 					string line = lines[i];
 					try
 					{
-						string[] fields = line.ToUpper().Split(new char[]
-						{
-							','
-						});
+						string[] fields = line.ToUpper().Split(',');
 						Exchange.CDBhavcopy bhavcopy = new Exchange.CDBhavcopy();
 						bhavcopy.Symbol = fields[1].Trim();
 						string instrumentName = fields[0].Trim();
@@ -585,10 +558,7 @@ namespace NSEUtilitaire
 					string line = lines[i];
 					try
 					{
-						string[] fields = line.ToUpper().Split(new char[]
-						{
-							'|'
-						});
+						string[] fields = line.ToUpper().Split('|');
 						Exchange.BSESecurity security = new Exchange.BSESecurity
 						{
 							Token = Convert.ToInt32(fields[0]),
@@ -642,10 +612,7 @@ namespace NSEUtilitaire
 					string line = lines[i];
 					try
 					{
-						string[] fields = line.ToUpper().Split(new char[]
-						{
-							','
-						});
+						string[] fields = line.ToUpper().Split(',');
 						Exchange.BSECMBhavcopy bhavcopy = new Exchange.BSECMBhavcopy
 						{
 							Token = Convert.ToInt32(fields[0]),
@@ -696,10 +663,7 @@ namespace NSEUtilitaire
 					string line = lines[i];
 					try
 					{
-						string[] fields = line.ToUpper().Split(new char[]
-						{
-							'|'
-						});
+						string[] fields = line.ToUpper().Split('|');
 						// Only rows whose column 10 matches the compared code produce a record;
 						// all others are skipped.
 						bool isWanted = fields[10] == Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(342);
@@ -763,10 +727,7 @@ namespace NSEUtilitaire
 					string line = lines[i];
 					try
 					{
-						string[] fields = line.ToUpper().Split(new char[]
-						{
-							'|'
-						});
+						string[] fields = line.ToUpper().Split('|');
 						bool isWanted = fields[10] == Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(342);
 						if (isWanted)
 						{
