@@ -125,13 +125,11 @@ namespace NSEUtilitaire
 							contract.LotSize = Convert.ToInt32(fields[30]);
 							contract.LowerLimit = Convert.ToDouble(fields[42]) / 100.0;
 							contract.UpperLimit = Convert.ToDouble(fields[43]) / 100.0;
-							contract.CustomScripname = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(64), new object[]
-							{
+							contract.CustomScripname = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(64),
 								contract.Symbol,
 								contract.Expiry.ToString(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(98)).ToUpper(),
 								(contract.StrikePrice == 0.0) ? Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(132) : Math.Round(contract.StrikePrice, 2).ToString(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(120)),
-								contract.ScripType
-							});
+								contract.ScripType);
 							list.Add(contract);
 						}
 					}
@@ -173,13 +171,11 @@ namespace NSEUtilitaire
 						security.ISIN = fields[53];
 						// Expiry on a Security is always the constructor default, so every display
 						// name carries the same fixed 1980 date and a strike of 0.
-						security.CustomScripname = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(64), new object[]
-						{
+						security.CustomScripname = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(64),
 							security.Symbol,
 							security.Expiry.ToString(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(98)).ToUpper(),
 							0,
-							security.Series
-						});
+							security.Series);
 						list.Add(security);
 					}
 					catch (Exception)
@@ -247,13 +243,11 @@ namespace NSEUtilitaire
 						bhavcopy.OpenInterest = Convert.ToInt64(Convert.ToDouble(fields[12]));
 						bhavcopy.ChangeInOpenInterest = Convert.ToInt64(Convert.ToDouble(fields[13]));
 						bhavcopy.Timestamp = Convert.ToDateTime(fields[14]);
-						bhavcopy.CustomScripname = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(64), new object[]
-						{
+						bhavcopy.CustomScripname = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(64),
 							bhavcopy.Symbol,
 							bhavcopy.Expiry.ToString(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(98)).ToUpper(),
 							(bhavcopy.StrikePrice == 0.0) ? Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(132) : Math.Round(bhavcopy.StrikePrice, 2).ToString(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(120)),
-							bhavcopy.ScripType
-						});
+							bhavcopy.ScripType);
 						list.Add(bhavcopy);
 					}
 					catch (Exception)
@@ -299,13 +293,11 @@ namespace NSEUtilitaire
 						bhavcopy.Timestamp = Convert.ToDateTime(fields[10]);
 						// CMBhavcopy never sets Expiry, so the constructor default of 1980-01-01
 						// appears in every display name.
-						bhavcopy.CustomScripname = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(64), new object[]
-						{
+						bhavcopy.CustomScripname = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(64),
 							bhavcopy.Symbol,
 							bhavcopy.Expiry.ToString(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(98)).ToUpper(),
 							0,
-							bhavcopy.Series
-						});
+							bhavcopy.Series);
 						list.Add(bhavcopy);
 					}
 					catch (Exception)
@@ -356,25 +348,21 @@ namespace NSEUtilitaire
 							// Option strikes here are scaled by 100, as in the equity contract
 							// file.
 							contract.StrikePrice = Convert.ToDouble(fields[55]) / 100.0;
-							contract.ScripName = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(170), new object[]
-							{
+							contract.ScripName = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(170),
 								contract.Symbol,
 								contract.Expiry.ToString(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(98)).ToUpper(),
 								contract.ScripType,
-								contract.StrikePrice
-							});
+								contract.StrikePrice);
 						}
 						else if (optionType == Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(56))
 						{
 							contract.ScripType = Exchange.en_ScripType.PE;
 							contract.StrikePrice = Convert.ToDouble(fields[55]) / 100.0;
-							contract.ScripName = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(170), new object[]
-							{
+							contract.ScripName = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(170),
 								contract.Symbol,
 								contract.Expiry.ToString(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(98)).ToUpper(),
 								contract.ScripType,
-								contract.StrikePrice
-							});
+								contract.StrikePrice);
 						}
 						else if (optionType == Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(162))
 						{
@@ -387,13 +375,11 @@ namespace NSEUtilitaire
 						// example, 10 × 100 / 1 gives 1000. A zero in column 62 gives infinity or
 						// NaN rather than an exception, so the row is still kept.
 						contract.Multiplier = Convert.ToDouble(fields[77]) * contract.LotSize / Convert.ToDouble(fields[62]);
-						contract.CustomScripname = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(64), new object[]
-						{
+						contract.CustomScripname = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(64),
 							contract.Symbol,
 							contract.Expiry.ToString(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(98)).ToUpper(),
 							(contract.StrikePrice == 0.0) ? Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(132) : Math.Round(contract.StrikePrice, 2).ToString(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(120)),
-							contract.ScripType
-						});
+							contract.ScripType);
 						list.Add(contract);
 					}
 					catch (Exception)
@@ -459,13 +445,11 @@ namespace NSEUtilitaire
 							contract.Multiplier = multiplier;
 							contract.LowerLimit = Convert.ToDouble(fields[42]) / (double)(10000 * multiplier);
 							contract.UpperLimit = Convert.ToDouble(fields[43]) / (double)(10000 * multiplier);
-							contract.CustomScripname = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(64), new object[]
-							{
+							contract.CustomScripname = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(64),
 								contract.Symbol,
 								contract.Expiry.ToString(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(98)).ToUpper(),
 								(contract.StrikePrice == 0.0) ? Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(132) : Math.Round(contract.StrikePrice, 2).ToString(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(254)),
-								contract.ScripType
-							});
+								contract.ScripType);
 							list.Add(contract);
 						}
 					}
@@ -522,13 +506,11 @@ namespace NSEUtilitaire
 							bhavcopy.ValueInLacs = Convert.ToDouble(fields[11]);
 							bhavcopy.OpenInterest = Convert.ToInt64(Convert.ToDouble(fields[12]));
 							bhavcopy.ChangeInOpenInterest = Convert.ToInt64(Convert.ToDouble(fields[13]));
-							bhavcopy.CustomScripname = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(64), new object[]
-							{
+							bhavcopy.CustomScripname = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(64),
 								bhavcopy.Symbol,
 								bhavcopy.Expiry.ToString(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(98)).ToUpper(),
 								(bhavcopy.StrikePrice == 0.0) ? Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(132) : Math.Round(bhavcopy.StrikePrice, 2).ToString(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(254)),
-								bhavcopy.ScripType
-							});
+								bhavcopy.ScripType);
 							list.Add(bhavcopy);
 						}
 					}
@@ -580,13 +562,11 @@ namespace NSEUtilitaire
 							ISIN = fields[17]
 						};
 						security.ScripName = security.Symbol + Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(138) + security.Series;
-						security.CustomScripname = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(64), new object[]
-						{
+						security.CustomScripname = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(64),
 							security.Token,
 							security.Expiry.ToString(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(98)).ToUpper(),
 							0,
-							security.Series
-						});
+							security.Series);
 						list.Add(security);
 					}
 					catch (Exception)
@@ -632,12 +612,10 @@ namespace NSEUtilitaire
 						bhavcopy.ScripName = bhavcopy.Symbol + Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(300);
 						// The BSE price-file display name uses its own format with three arguments
 						// and puts the token first.
-						bhavcopy.CustomScripname = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(310), new object[]
-						{
+						bhavcopy.CustomScripname = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(310),
 							bhavcopy.Token,
 							bhavcopy.Expiry.ToString(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(98)).ToUpper(),
-							0
-						});
+							0);
 						list.Add(bhavcopy);
 					}
 					catch (Exception)
@@ -694,13 +672,11 @@ namespace NSEUtilitaire
 							scrip.ExpiryUnix = Exchange.ToEpochSeconds(scrip.Expiry, 1980);
 							string optionType = fields[14];
 							scrip.ScripType = (optionType.Equals(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(48)) ? Exchange.en_ScripType.CE : (optionType.Equals(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(56)) ? Exchange.en_ScripType.PE : Exchange.en_ScripType.XX));
-							scrip.CustomScripname = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(64), new object[]
-							{
+							scrip.CustomScripname = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(64),
 								scrip.Symbol,
 								scrip.Expiry.ToString(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(98)).ToUpper(),
 								(scrip.StrikePrice == 0.0) ? Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(132) : Math.Round(scrip.StrikePrice, 2).ToString(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(120)),
-								scrip.ScripType
-							});
+								scrip.ScripType);
 							list.Add(scrip);
 						}
 					}
