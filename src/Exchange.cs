@@ -438,13 +438,13 @@ namespace NSEUtilitaire
 							// multiplier; for example, 7525000 with a multiplier of 1 gives 752.5.
 							// A multiplier of 0 makes the divisor 0, giving infinity or NaN rather
 							// than an exception.
-							double strike = Convert.ToDouble(fields[7]) / (double)(10000 * multiplier);
+							double strike = Convert.ToDouble(fields[7]) / (10000 * multiplier);
 							contract.StrikePrice = (optionType.Equals(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(48)) ? strike : (optionType.Equals(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(56)) ? strike : 0.0));
 							contract.ScripType = (optionType.Equals(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(48)) ? Exchange.en_ScripType.CE : (optionType.Equals(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(56)) ? Exchange.en_ScripType.PE : Exchange.en_ScripType.XX));
 							contract.LotSize = Convert.ToInt32(fields[30]);
 							contract.Multiplier = multiplier;
-							contract.LowerLimit = Convert.ToDouble(fields[42]) / (double)(10000 * multiplier);
-							contract.UpperLimit = Convert.ToDouble(fields[43]) / (double)(10000 * multiplier);
+							contract.LowerLimit = Convert.ToDouble(fields[42]) / (10000 * multiplier);
+							contract.UpperLimit = Convert.ToDouble(fields[43]) / (10000 * multiplier);
 							contract.CustomScripname = string.Format(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(64),
 								contract.Symbol,
 								contract.Expiry.ToString(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(98)).ToUpper(),
@@ -668,7 +668,7 @@ namespace NSEUtilitaire
 							scrip.IsIn = fields[11];
 							scrip.Multiplier = Convert.ToDouble(fields[12]);
 							string instrumentName = fields[8];
-							scrip.Instrument = ((instrumentName.Equals(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(370))) ? Exchange.en_Instrument.FUTSTK : ((instrumentName.Equals(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(378))) ? Exchange.en_Instrument.OPTSTK : ((instrumentName.Equals(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(386))) ? Exchange.en_Instrument.FUTIDX : Exchange.en_Instrument.OPTIDX)));
+							scrip.Instrument = (instrumentName.Equals(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(370)) ? Exchange.en_Instrument.FUTSTK : (instrumentName.Equals(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(378)) ? Exchange.en_Instrument.OPTSTK : (instrumentName.Equals(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(386)) ? Exchange.en_Instrument.FUTIDX : Exchange.en_Instrument.OPTIDX)));
 							scrip.ExpiryUnix = Exchange.ToEpochSeconds(scrip.Expiry, 1980);
 							string optionType = fields[14];
 							scrip.ScripType = (optionType.Equals(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(48)) ? Exchange.en_ScripType.CE : (optionType.Equals(Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(56)) ? Exchange.en_ScripType.PE : Exchange.en_ScripType.XX));
