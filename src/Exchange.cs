@@ -330,9 +330,7 @@ namespace NSEUtilitaire
 						contract.Symbol = fields[6].Trim();
 						// This file counts expiry seconds from 1970 rather than 1980, and the time
 						// of day from the file is kept instead of being fixed.
-						DateTime expiry = new DateTime(1970, 1, 1, 0, 0, 0, 0, DateTimeKind.Local);
-						expiry = expiry.AddSeconds(Convert.ToDouble(fields[19]));
-						contract.Expiry = expiry;
+						contract.Expiry = new DateTime(1970, 1, 1, 0, 0, 0, 0, DateTimeKind.Local).AddSeconds(Convert.ToDouble(fields[19]));
 						// The 1970 base is passed so ExpiryUnix matches the base used to build
 						// Expiry.
 						contract.ExpiryUnix = Exchange.ToEpochSeconds(contract.Expiry, 1970);
@@ -411,8 +409,7 @@ namespace NSEUtilitaire
 						string instrumentName = fields[2].Trim();
 						// The currency contract file may hold other instruments; only currency
 						// futures and options produce records.
-						bool isCurrency = instrumentName == "FUTCUR" || instrumentName == "OPTCUR";
-						if (isCurrency)
+						if (instrumentName == "FUTCUR" || instrumentName == "OPTCUR")
 						{
 							Exchange.en_Instrument instrument;
 							if (instrumentName.Equals("FUTCUR"))
@@ -480,8 +477,7 @@ namespace NSEUtilitaire
 						Exchange.CDBhavcopy bhavcopy = new Exchange.CDBhavcopy();
 						bhavcopy.Symbol = fields[1].Trim();
 						string instrumentName = fields[0].Trim();
-						bool isCurrency = instrumentName == "FUTCUR" || instrumentName == "OPTCUR";
-						if (isCurrency)
+						if (instrumentName == "FUTCUR" || instrumentName == "OPTCUR")
 						{
 							bhavcopy.Instrument = ((instrumentName == "FUTCUR") ? Exchange.en_Instrument.FUTCUR : Exchange.en_Instrument.OPTCUR);
 							DateTime expiryDate = DateTime.Parse(fields[2]).Date;
@@ -644,8 +640,7 @@ namespace NSEUtilitaire
 						string[] fields = line.ToUpper().Split('|');
 						// Only rows whose column 10 matches the compared code produce a record;
 						// all others are skipped.
-						bool isWanted = fields[10] == Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(342);
-						if (isWanted)
+						if (fields[10] == Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(342))
 						{
 							Exchange.KOTAKFOScrip scrip = new Exchange.KOTAKFOScrip
 							{
@@ -704,8 +699,7 @@ namespace NSEUtilitaire
 					try
 					{
 						string[] fields = line.ToUpper().Split('|');
-						bool isWanted = fields[10] == Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(342);
-						if (isWanted)
+						if (fields[10] == Exchange.sGvHdXNaVhESZXpnu2.L3XC2IY49iPEoJRe3g.gyt15abLJ0(342))
 						{
 							Exchange.KOTAKCMScrip scrip = new Exchange.KOTAKCMScrip
 							{
@@ -740,8 +734,7 @@ namespace NSEUtilitaire
 		private static double ToEpochSeconds(DateTime dateTime, int baseYear = 1980)
 		{
 			DateTime epoch = new DateTime(baseYear, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-			TimeSpan elapsed = dateTime - epoch;
-			return elapsed.TotalSeconds;
+			return (dateTime - epoch).TotalSeconds;
 		}
 
 		public class Contract
